@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class loadRotater : MonoBehaviour {
+
+	public GameObject bg;
+	public Text loadingTxt;
+
+	void Awake () 
+	{
+		loadingTxt.text = "Loading.";
+		iTween.FadeFrom(bg,iTween.Hash("a",0,"time",2, "delay",1));
+		InvokeRepeating("loadingprogress",1,0.5f);
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		transform.Rotate(Vector3.back * 3f);
+	}
+
+	void loadingprogress()
+	{
+		loadingTxt.text = loadingTxt.text + ".";
+		if(loadingTxt.text.Length > 10)
+			loadingTxt.text = "Loading.";
+	}
+
+
+}
