@@ -43,6 +43,11 @@ public class BallController : MonoBehaviour
         Inst = this;
     }
 
+    void Start()
+    {
+        ResetAll();
+    }
+
     public void DeliverBall(bool IsSpin)
     {
         if (IsSpin)

@@ -13,9 +13,8 @@ namespace UnityEngine.UI
             get { return shown; }
             set
             {
-                if (value == shown) return;
+                Host.Changing(this, () => "[text] " + gameObject.name + ": " + shown);
                 shown = value;
-                Console.WriteLine("[text] " + gameObject.name + ": " + value);
             }
         }
     }

@@ -70,9 +70,9 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             if (activeSelf == value) return;
+            Host.Changing(this, () => (activeSelf ? "[shown] " : "[hidden] ") + name);
             activeSelf = value;
             if (Host.Building) return;
-            Console.WriteLine((value ? "[shown] " : "[hidden] ") + name);
             if (value) foreach (Component c in components.ToList()) Host.Awake(c);
         }
 

@@ -19,11 +19,13 @@ namespace UnityEngine
         class Pending { public MonoBehaviour target; public string method; public float due, rate; }
         static List<Pending> invokes = new List<Pending>();
         static double clock;
+        static Dictionary<Object, KeyValuePair<string, Func<string>>> changed = new Dictionary<Object, KeyValuePair<string, Func<string>>>();
 
         public static void Reset()
         {
             foreach (GameObject go in Live.ToList()) Unload(go);
             PendingLevel = null;
+            changed.Clear();
             clock = Time.time = 0;
             Time.timeScale = 1;
             Input.KeysDown.Clear();
@@ -86,6 +88,12 @@ namespace UnityEngine
             return go.components.FirstOrDefault(type.IsInstanceOfType) ?? go.AddComponent(type);
         }
 
+        // What the screen shows is printed at the end of the frame: an object shown or hidden, a text changed, since the last one.
+        public static void Changing(Object o, Func<string> state)
+        {
+            if (!Building && !changed.ContainsKey(o)) changed[o] = new KeyValuePair<string, Func<string>>(state(), state);
+        }
+
         public static void Awake(Component c)
         {
             if (c.awoken || c.destroyed || !c.gameObject.activeSelf) return;
@@ -129,6 +137,9 @@ namespace UnityEngine
                 Call(p.target, p.method);
             }
             Input.KeysDown.Clear();
+            foreach (var change in changed)
+                if (!change.Key.destroyed && change.Value.Value() != change.Value.Key) Console.WriteLine(change.Value.Value());
+            changed.Clear();
             if (PendingLevel != null)
             {
                 string level = PendingLevel;
