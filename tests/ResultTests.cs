@@ -34,7 +34,7 @@ public class ResultTests
                 Assert.Contains(round2[match], new[] { round1[2 * match], round1[2 * match + 1] });
             Assert.Equal(round2[1], PlayerPrefs.GetInt("QuickMatchOpponentSelectedTeam"));
 
-            play.Do("tap ButtonActions Continue", "wait 3.6");
+            Assert.Contains("[text] SelectedTeamScore: 0/0", play.Do("tap ButtonActions Continue", "wait 3.6"));
             shown = play.WinMatch();
             Assert.Contains("[scene] TournmentScene", shown);
             int[] final = Drawn(shown, "Round3");
