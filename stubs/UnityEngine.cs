@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): the members the game's scripts call, no rendering and no physics.
-// What the screen would show is printed, a line each, as it happens. The frame loop and the scenes are in UnityHost.cs.
+// What the screen would show is printed, a line each (shown objects and texts as they stand at the end of a frame).
+// The frame loop and the scenes are in UnityHost.cs.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -47,7 +48,7 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(Object target)
         {
-            (target as GameObject ?? ((Component)target).gameObject).dontDestroyOnLoad = true;
+            ((GameObject)target).dontDestroyOnLoad = true;
         }
     }
 
