@@ -275,7 +275,7 @@ namespace UnityEngine
     public class AndroidJavaObject
     {
         public List<string> Calls = new List<string>();
-        public AndroidJavaObject(string className, params object[] args) { }
+        public AndroidJavaObject(string className) { }
 
         public T Call<T>(string methodName, params object[] args)
         {
