@@ -260,8 +260,9 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1;
-        public void Play() { Console.WriteLine("[music] " + (clip ? clip.name : "none")); }
-        public void PlayOneShot(AudioClip clip) { Console.WriteLine("[sound] " + clip.name); }
+        public void Play() { Console.WriteLine("[music] " + (clip ? clip.name : "none") + Muted()); }
+        public void PlayOneShot(AudioClip clip) { Console.WriteLine("[sound] " + clip.name + Muted()); }
+        static string Muted() { return AudioListener.volume == 0 ? " (muted)" : ""; }
     }
 
     public static class AudioListener

@@ -55,10 +55,14 @@ public class MenuTests
         using (Play play = Play.Menu())
         {
             play.Do("tap ButtonActions Settings", "wait 0.1");
-            Assert.Contains("[hidden] SoundOnObj\n[shown] SoundOffObj", play.Do("tap ButtonActions On"));
+            string off = play.Do("tap ButtonActions On");
+            Assert.Contains("[hidden] SoundOnObj\n[shown] SoundOffObj", off);
+            Assert.Contains("[sound] ButtonSound (muted)", off);
             Assert.Equal(0f, AudioListener.volume);
             Assert.Equal(0, PlayerPrefs.GetInt("SoundBool"));
-            Assert.Contains("[shown] SoundOnObj\n[hidden] SoundOffObj", play.Do("tap ButtonActions Off"));
+            string on = play.Do("tap ButtonActions Off");
+            Assert.Contains("[shown] SoundOnObj\n[hidden] SoundOffObj", on);
+            Assert.Contains("[sound] ButtonSound\n", on);
             Assert.Equal(1f, AudioListener.volume);
             Assert.Contains("[scene] Menu", play.Do("tap ButtonActions Back"));
         }
