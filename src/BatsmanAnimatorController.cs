@@ -272,6 +272,8 @@ public class BatsmanAnimatorController : MonoBehaviour {
 							PlayerPrefs.SetInt ("StopTheBall", 1);
 							BallInitializer.Inst.TimingText.text = "good";
 							GameController.Inst.PerfectShot();
+							AddForcetoBallAfterHit.Inst.heigth = 90;
+							AddForcetoBallAfterHit.Inst.speed = 200;
 
 							int RandomNo = UnityEngine.Random.Range (0, 4);
 							if (RandomNo == 0){
@@ -690,7 +692,7 @@ public class BatsmanAnimatorController : MonoBehaviour {
 									AddForcetoBallAfterHit.Inst.angle = 200;
 								}
 								if (BallController.Inst.IsLeftHAndBatsman) {
-									AddForcetoBallAfterHit.Inst.angle = 140;
+									AddForcetoBallAfterHit.Inst.angle = 160;
 								}
 							}
 
@@ -1112,7 +1114,7 @@ public class BatsmanAnimatorController : MonoBehaviour {
 									AddForcetoBallAfterHit.Inst.angle = 182;
 								}
 								if (BallController.Inst.IsLeftHAndBatsman) {
-									AddForcetoBallAfterHit.Inst.angle = 182;
+									AddForcetoBallAfterHit.Inst.angle = 178;
 								}
 							}
 						}
@@ -1390,7 +1392,7 @@ public class BatsmanAnimatorController : MonoBehaviour {
 									AddForcetoBallAfterHit.Inst.angle = 178;
 								}
 								if (BallController.Inst.IsLeftHAndBatsman) {
-									AddForcetoBallAfterHit.Inst.angle = 178;
+									AddForcetoBallAfterHit.Inst.angle = 182;
 								}
 							}
 
@@ -1408,7 +1410,7 @@ public class BatsmanAnimatorController : MonoBehaviour {
 									AddForcetoBallAfterHit.Inst.angle = 182;
 								}
 								if (BallController.Inst.IsLeftHAndBatsman) {
-									AddForcetoBallAfterHit.Inst.angle = 182;
+									AddForcetoBallAfterHit.Inst.angle = 178;
 								}
 							}
 						}

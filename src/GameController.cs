@@ -366,8 +366,11 @@ public class GameController : MonoBehaviour {
 			float TempOvers = StaticVariables.Inst.NoOfOversDone;
 			float TempBalls = StaticVariables.Inst.NoOfBallsDone;
 
-			CurrentRunRate = TempRuns / (TempBalls / 6);
-			CurrentRR.text = CurrentRunRate.ToString();
+			if(StaticVariables.Inst.NoOfBallsDone > 0)
+			{
+				CurrentRunRate = TempRuns / (TempBalls / 6);
+				CurrentRR.text = CurrentRunRate.ToString();
+			}
 		}
 
 		if(StaticVariables.Inst.NoOfOversDone > 0)
@@ -1661,12 +1664,12 @@ public class GameController : MonoBehaviour {
 
 				if(PlayerPrefs.GetInt("QuickMatchOurSelectedTeam") == 8)
 				{
-					if(StaticVariables.Inst.SouthAfricaRightAndLeftPlayers[PlayersStrikingpositions[0]] == 0)
+					if(StaticVariables.Inst.SrilankaRightAndLeftPlayers[PlayersStrikingpositions[0]] == 0)
 					{
 						RightHand();
 					}
 
-					else if(StaticVariables.Inst.SouthAfricaRightAndLeftPlayers[PlayersStrikingpositions[0]] == 1)
+					else if(StaticVariables.Inst.SrilankaRightAndLeftPlayers[PlayersStrikingpositions[0]] == 1)
 					{
 						LefttHand();
 					}

@@ -38,7 +38,6 @@ public class RLevelCompleteManager : MonoBehaviour
         if(PlayerPrefs.GetInt("IsPlayingTournament")==1)
         {
             CoinsGained.text = (1000).ToString();
-            PlayerPrefs.SetInt("IsPlayingTournament", 0);
             PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + 1000);
             temp1 = 1000;
         }
@@ -98,6 +97,7 @@ public class RLevelCompleteManager : MonoBehaviour
     {
         if (ClickedButton == "Continue")
         {
+            PlayerPrefs.SetInt("IsPlayingTournament", 0);
             Application.LoadLevel("Menu");
         }
         if (ClickedButton == "FreeCoins")
@@ -116,6 +116,7 @@ public class RLevelCompleteManager : MonoBehaviour
         }
         if (ClickedButton == "Home")
         {
+            PlayerPrefs.SetInt("IsPlayingTournament", 0);
             Application.LoadLevel("Menu");
         }
         //share facebook

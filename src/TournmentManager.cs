@@ -88,6 +88,9 @@ public class TournmentManager : MonoBehaviour {
 			TournmentObj.gameObject.SetActive(true);
 			ContinueObj.gameObject.SetActive(true);
 
+			if(PlayerPrefs.GetInt("TotalMatchesPlayedInTournament") == 0 ){
+				LoadRound1Teams();
+			}
 			if(PlayerPrefs.GetInt("TotalMatchesPlayedInTournament") == 1 ){
 				Round2Manager();
 			

@@ -97,6 +97,34 @@ public class MatchTests
     }
 
     [Fact]
+    public void AGoodPullOnAShortInSwingerFliesForSix()
+    {
+        using (Play play = Play.Match("HardGame", "1"))
+        {
+            play.Do("tap StartTheMatch");
+            play.NextBall();
+            while (!BallController.Inst.isShortPitchDelivery || !BallController.Inst.isInSwingBall) play.NextBall();
+            string shown = play.Shot(3.5f) + play.Do("wait 0.4");
+            Assert.Contains("[anim] RightHandBatsman: PullShot", shown);
+            Assert.Contains("[anim] UmpireAnimator: UmpireSix", shown);
+            Assert.True(BallController.Inst.transform.position.y > 3, "the six flies high");
+        }
+    }
+
+    [Fact]
+    public void BatsmenStandRightOrLeftHandedAsTheirOwnTeamSays()
+    {
+        using (Play play = Play.Match("EasyGame", "1", "8"))
+        {
+            play.Do("tap StartTheMatch");
+            play.Until(() => Play.Shown("SaveMeOBj"));
+            play.Do("tap SaveMe");
+            Assert.Equal(0, GameController.Inst.PlayersStrikingpositions[0]);
+            Assert.True(Play.Shown("RightHandBatsman") && !Play.Shown("LeftHandbatsman"), "Sri Lanka's opener bats right-handed");
+        }
+    }
+
+    [Fact]
     public void AnUnhitBallOfGoodOrFullLengthBowlsAndTheTenthWicketLoses()
     {
         using (Play play = Play.Match("EasyGame", "1"))

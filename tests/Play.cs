@@ -57,11 +57,11 @@ public class Play : IDisposable
         return play;
     }
 
-    // Through the set-up to the match: India against South Africa.
-    public static Play Match(string level = "EasyGame", string overs = "0.1")
+    // Through the set-up to the match: India (or the team numbered) against South Africa.
+    public static Play Match(string level = "EasyGame", string overs = "0.1", string ourTeam = "2")
     {
         Play play = Menu();
-        play.Do("tap ButtonActions InternationalQuickMatch", "wait 0.5", "scroll OurTeamObj 2", "scroll OpponentTeamObj 4",
+        play.Do("tap ButtonActions InternationalQuickMatch", "wait 0.5", "scroll OurTeamObj " + ourTeam, "scroll OpponentTeamObj 4",
             "slide OversSlider " + overs, "tap " + level, "tap ButtonActions Continue", "wait 3.6");
         return play;
     }

@@ -46,6 +46,8 @@ public class ResultTests
             Assert.Contains("[scene] LevelComplete", shown);
             Assert.Contains("[text] CoinsGained: 1000", shown);
             Assert.Equal(1200, PlayerPrefs.GetInt("TotalCoins"));
+            Assert.Contains("[text] CoinsGained: 2000", play.Do("tap ButtonActions DoubleCoins", "wait 0.1"));
+            Assert.Equal(2200, PlayerPrefs.GetInt("TotalCoins"));
         }
     }
 
