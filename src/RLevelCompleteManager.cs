@@ -97,7 +97,6 @@ public class RLevelCompleteManager : MonoBehaviour
     {
         if (ClickedButton == "Continue")
         {
-            PlayerPrefs.SetInt("IsPlayingTournament", 0);
             Application.LoadLevel("Menu");
         }
         if (ClickedButton == "FreeCoins")
@@ -116,7 +115,6 @@ public class RLevelCompleteManager : MonoBehaviour
         }
         if (ClickedButton == "Home")
         {
-            PlayerPrefs.SetInt("IsPlayingTournament", 0);
             Application.LoadLevel("Menu");
         }
         //share facebook
