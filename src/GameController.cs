@@ -387,7 +387,7 @@ public class GameController : MonoBehaviour {
 				string FinalCRRDisplay = CRRToDisplay;
 				if(FinalCRRDisplay.Length >= 5)
 				{
-					FinalCRRDisplay = CRRToDisplay.Substring(0,5) as string;
+					FinalCRRDisplay = CRRToDisplay.Substring(0,5);
 				}
 				CurrentRR.text = FinalCRRDisplay;
 			}
@@ -640,7 +640,7 @@ public class GameController : MonoBehaviour {
 
 				if(StrikerateofBatsman1[i].Length >= 5)
 				{
-					StrikerateofBatsman1[i] = StrikerateofBatsman[i].Substring(0,5) as string; 
+					StrikerateofBatsman1[i] = StrikerateofBatsman[i].Substring(0,5); 
 				}
 
 				BattingTeamPlayerSR[i].text = StrikerateofBatsman1[i];
@@ -671,7 +671,7 @@ public class GameController : MonoBehaviour {
 
 				if(StrikerateofBatsman1[i].Length >= 5)
 				{
-					StrikerateofBatsman1[i] = StrikerateofBatsman[i].Substring(0,5) as string; 
+					StrikerateofBatsman1[i] = StrikerateofBatsman[i].Substring(0,5); 
 				}
 
 				BattingTeamPlayerSR[i].text = StrikerateofBatsman1[i];
