@@ -363,7 +363,6 @@ public class GameController : MonoBehaviour {
 		if(StaticVariables.Inst.NoOfOversDone <= 0)
 		{
 			float TempRuns = StaticVariables.Inst.NoofRunsScored;
-			float TempOvers = StaticVariables.Inst.NoOfOversDone;
 			float TempBalls = StaticVariables.Inst.NoOfBallsDone;
 
 			if(StaticVariables.Inst.NoOfBallsDone > 0)
@@ -802,7 +801,6 @@ public class GameController : MonoBehaviour {
 			float[] NoOfoversRunsgiven = new float [4];
 			float[] NoOfOversbowled = new float [4];
 			float[] Totaloverstocalculate = new float[4];
-			float[] EconomyoftheBowlers = new float[4];
 			float[] NoOfBallsbowled = new float[4];
 
 			StaticVariables.Inst.EconomyoftheBowler[i] = 0; 
