@@ -314,7 +314,7 @@ public class TournmentManager : MonoBehaviour {
 	public void ButtonActions(string ClickedButton)
 	{
 		
-		for (int i = 1; i <=8; i++)
+		for (int i = 1; i <= MaxNum; i++)
 		{
 			if (ClickedButton == i.ToString ())
 			{
