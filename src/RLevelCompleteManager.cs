@@ -12,7 +12,7 @@ public class RLevelCompleteManager : MonoBehaviour
     public static RLevelCompleteManager Inst;
     public int TempForFreeCoins;
     public int TempForpresentCoins;
-    public int temp1;
+    public int TournamentCoinsGained;
     public int temp2;
 
 
@@ -39,7 +39,7 @@ public class RLevelCompleteManager : MonoBehaviour
         {
             CoinsGained.text = (1000).ToString();
             PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + 1000);
-            temp1 = 1000;
+            TournamentCoinsGained = 1000;
         }
 
         if (GirlGameConfigs.mee == true)
@@ -69,8 +69,8 @@ public class RLevelCompleteManager : MonoBehaviour
         if(PlayerPrefs.GetInt("IsPlayingTournament")==1)
         {
             PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + 500);
-            CoinsGained.text = (temp1 + 500).ToString();
-            temp1 = temp1 + 500;
+            CoinsGained.text = (TournamentCoinsGained + 500).ToString();
+            TournamentCoinsGained = TournamentCoinsGained + 500;
             GirlGameConfigs.jarToast("Coins added.... 500");
         }
     }
@@ -87,8 +87,8 @@ public class RLevelCompleteManager : MonoBehaviour
         if(PlayerPrefs.GetInt("IsPlayingTournament")==1)
         {
             PlayerPrefs.SetInt("TotalCoins", PlayerPrefs.GetInt("TotalCoins") + 1000);
-            CoinsGained.text = (temp1 + 1000).ToString();
-            temp1 = temp1 + 1000;
+            CoinsGained.text = (TournamentCoinsGained + 1000).ToString();
+            TournamentCoinsGained = TournamentCoinsGained + 1000;
         }
     }
 
